@@ -1,4 +1,3 @@
-using HRBLDAL.BL;
 using System.Data.SqlClient;
 
 namespace HRManagementSystem.BL

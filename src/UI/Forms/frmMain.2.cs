@@ -1,23 +1,17 @@
 #region ---------------------------------------- gNameSpaces ----------------------------------------
 using System;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTabbedMdi;
 using ExceptionHandle.BL;
 using HRManagementSystem.BL;
-using HRManagementSystem.Reports.Forms;
-using HRManagementSystem.UI.Custom;
 using Basic.BL;
 using SowareControls.Controls;
 using SQLConnection.BL;
 using Employee.BL;
 using Payroll.BL;
-using Payroll.Reports.Forms;
 #endregion
 
 namespace HRManagementSystem.UI.Forms
@@ -91,6 +85,31 @@ namespace HRManagementSystem.UI.Forms
             {
                 btnMenuPrivilage.Visibility = BarItemVisibility.Never;
             }
+        }
+        /// <summary>
+        /// Menu type five: Dept-Designation, which the designer leaves without a link, joins the masters group.
+        /// </summary>
+        private void _ShowMenuItemsFive()
+        {
+            _AddItemLinkOnce(ribbonPageGroup1, bbtnDEpDesignation);
+        }
+        /// <summary>
+        /// Menu type eight: Over Time, which the designer leaves without a link, joins the over-time group.
+        /// </summary>
+        private void _ShowMenuItemsEight()
+        {
+            _AddItemLinkOnce(ribbonPageGroup20, bbtnOT);
+        }
+        private static void _AddItemLinkOnce(DevExpress.XtraBars.Ribbon.RibbonPageGroup group, BarItem item)
+        {
+            foreach (BarItemLink link in group.ItemLinks)
+            {
+                if (link.Item == item)
+                {
+                    return;
+                }
+            }
+            group.ItemLinks.Add(item);
         }
         private void SetMenuInterface()
         {
@@ -197,6 +216,7 @@ namespace HRManagementSystem.UI.Forms
         }
         public void ShowServerConnection()
         {
+            SQLConnectionWindowsOperation.ShowServerConnection(this);
         }
         public void ShowReportEmpBranchTransfer(long BranchNumber)
         {

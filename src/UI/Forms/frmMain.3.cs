@@ -319,6 +319,7 @@ namespace HRManagementSystem.UI.Forms
         /// </summary>
         private void btnBioReader_ItemClick(object sender, ItemClickEventArgs e)
         {
+            ShowAttendenceTrasfer();
         }
 
         private void batbtnResignation_ItemClick(object sender, ItemClickEventArgs e)

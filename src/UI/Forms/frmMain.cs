@@ -11,9 +11,6 @@ using BranefenControls.Controls;
 using Basic.BL;
 using SQLConnection.BL;
 using Employee.BL;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
-using DevExpress.LookAndFeel;
 
 
 namespace HRManagementSystem.UI.Forms
@@ -155,6 +152,7 @@ namespace HRManagementSystem.UI.Forms
             // InitializeComponent creates the ribbon, its pages and its buttons. Menu setup comes
             // after it so these fields are already set.
             InitializeComponent();
+            m_strLogOff = bbtnLogoff.Caption;
             this.SetMenuInterface();
         }
         #endregion Constructor
@@ -220,7 +218,7 @@ namespace HRManagementSystem.UI.Forms
             {
                 if (string.IsNullOrEmpty(MenuPreviewXml) == false)
                 {
-
+                    HRManagementSystem.BL.WelviTorWindowsOperation.SetBarMangerLayout(ribbonControlMain, MenuPreviewXml);
                 }
             }
         }

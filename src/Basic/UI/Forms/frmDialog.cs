@@ -29,15 +29,21 @@ namespace Basic.UI.Forms
             MinimizeBox = false;
             MaximizeBox = false;
             ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Padding = new Padding(10);
             m_Buttons = new FlowLayoutPanel() { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
             m_Fields = new TableLayoutPanel() { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
-            m_Message = new LabelControl() { Dock = DockStyle.Top, Text = strMessage, MaximumSize = new Size(420, 0), Padding = new Padding(0, 0, 0, 8) };
+            m_Message = new LabelControl() { Dock = DockStyle.Top, Text = strMessage, AutoSize = false, Height = 48 };
             Controls.Add(m_Fields);
             Controls.Add(m_Message);
             Controls.Add(m_Buttons);
+        }
+        /// <summary>
+        /// Sizes the dialog to its message, fields and buttons.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            ClientSize = new Size(460, Padding.Vertical + m_Message.Height + m_Fields.PreferredSize.Height + m_Buttons.PreferredSize.Height + 10);
+            base.OnLoad(e);
         }
         #endregion Constructor
 

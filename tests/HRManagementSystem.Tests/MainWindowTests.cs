@@ -146,6 +146,30 @@ namespace HRManagementSystem.Tests
         }
 
         [Fact]
+        public void Reports_ShowTheirRowsNarrowedByTheBranchGiven()
+        {
+            Ui.Run(() =>
+            {
+                Session.Start();
+                long lngNorth = Convert.ToInt64(Session.Scalar("INSERT INTO MstrBranch (BranchName) VALUES ('North') RETURNING BranchNumber"));
+                long lngSouth = Convert.ToInt64(Session.Scalar("INSERT INTO MstrBranch (BranchName) VALUES ('South') RETURNING BranchNumber"));
+                Session.Sql("INSERT INTO MstrEmployee (EmployeeCode, EmployeeName, BranchNumber) VALUES (@p0, 'In North', @p1), (@p2, 'In South', @p3)", "N" + lngNorth, (int)lngNorth, "S" + lngSouth, (int)lngSouth);
+                using (frmMain frm = ShowMain())
+                {
+                    frm.ShowReportShiftAllotted(lngNorth);
+                    frmGridScreen screen = (frmGridScreen)frm.ActiveMdiChild;
+                    Assert.False(screen.IsEditable);
+                    Assert.Single(screen.Data.Select("employeename LIKE 'In %'"));
+                    Assert.Equal("In North", screen.Data.Select("employeename LIKE 'In %'")[0]["employeename"]);
+                    screen.Close();
+                    Ui.Pump();
+                    frm.ShowReportShiftAllotted(0);
+                    Assert.True(((frmGridScreen)frm.ActiveMdiChild).Data.Select("employeename LIKE 'In %'").Length >= 2);
+                }
+            });
+        }
+
+        [Fact]
         public void Screens_RefusedPermission_SaysSoAndOpensNothing()
         {
             Ui.Run(() =>

@@ -11,7 +11,7 @@ namespace Employee.BL
     /// BasicWindowsOperation.ShowGridScreen, which checks the permission and keeps one instance a
     /// screen: masters and entries edit their table, reports are read-only.
     /// </summary>
-    public class EmployeeWindowsOperation
+    public partial class EmployeeWindowsOperation
     {
         #region Masters
         public static frmGridScreen ShowEmployee(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
@@ -165,10 +165,6 @@ namespace Employee.BL
         {
             return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmWorkingMonthLock", "Month Lock", "TransMonthLock", "SELECT * FROM TransMonthLock ORDER BY MonthLockNumber");
         }
-        public static frmGridScreen ShowAttendenceImport(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
-        {
-            return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmAttendenceImport", "Attendance Import", "TransAttendanceLog", "SELECT * FROM TransAttendanceLog ORDER BY AttendanceLogNumber");
-        }
         #endregion Process
 
         #region Settings
@@ -204,6 +200,10 @@ namespace Employee.BL
         public static frmGridScreen ShowConfigGeneralOptionsHR(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
         {
             return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmConfigGeneralOptionsHR", "General Options", "ConfigGeneralOptions", "SELECT * FROM ConfigGeneralOptions ORDER BY GeneralOptionNumber");
+        }
+        public static frmGridScreen ShowAttendenceImport(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
+        {
+            return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmAttendenceImport", "Attendance Import", "TransAttendanceLog", "SELECT * FROM TransAttendanceLog ORDER BY AttendanceLogNumber");
         }
         #endregion Settings
 

@@ -243,6 +243,34 @@ namespace HRManagementSystem.Tests
         }
 
         [Fact]
+        public void ChangePassword_NeedsTheOldOneAndAMatchingNewOne()
+        {
+            Ui.Run(() =>
+            {
+                Session.MakeUser("clerk", 409, 1);
+                Session.Start("clerk", "pw");
+                using (frmMain frm = ShowMain())
+                {
+                    Dialogs.Answer(Dialogs.Fill("OK", "Old Password", "bad", "New Password", "n1", "Confirm Password", "n1"), d =>
+                    {
+                        Assert.Contains("old password is wrong", d.Message);
+                        Dialogs.Fill("OK", "Old Password", "pw", "Confirm Password", "n2")(d);
+                    }, d =>
+                    {
+                        Assert.Contains("differ", d.Message);
+                        Dialogs.Fill("OK", "New Password", "", "Confirm Password", "")(d);
+                    }, d =>
+                    {
+                        Assert.Contains("Enter the new password", d.Message);
+                        Dialogs.Fill("OK", "New Password", "n2", "Confirm Password", "n2")(d);
+                    });
+                    Click(frm, "bbtnChangePassword");
+                    Assert.Equal("n2", Session.Scalar("SELECT Password FROM MstrUsers WHERE UserName = 'clerk'"));
+                }
+            });
+        }
+
+        [Fact]
         public void Keys_F12OpensTheCalculator_CtrlQAsksFirst_ButNotInCustomization()
         {
             Ui.Run(() =>

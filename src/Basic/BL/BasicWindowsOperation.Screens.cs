@@ -31,7 +31,7 @@ namespace Basic.BL
         }
         public static frmGridScreen ShowDepDesignation(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
         {
-            return ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmDeptDesignation", "Department Designation", "MstrDeptDesignation", "SELECT * FROM MstrDeptDesignation ORDER BY DeptDesignationNumber");
+            return ShowDeptDesignation(frmParent, intPermissionFxId, CaptionLanguage);
         }
         /// <summary>
         /// The users. IsFromLedger is kept for the callers (frmMain passes false); the screen does not use it.

@@ -98,13 +98,37 @@ namespace Basic.BL
             return ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmCompany", "Company Creation", "ConfigCompany", "SELECT * FROM ConfigCompany ORDER BY CompanyNumber");
         }
         /// <summary>
-        /// Menu customization of the live ribbon objRibbon, previewed in frmPreview.
+        /// Menu customization of the live ribbon objRibbon, previewed in frmPreview (a main window not shown
+        /// yet). Opens once: a second call focuses it and frees the unused frmPreview.
         /// </summary>
         public static void ShowMenuCustomizationHR(Form frmParent, IMDIFormLite frmPreview, int intPermissionFxId, DataTable CaptionLanguage, RibbonControl objRibbon)
         {
-            if (CheckPermission(intPermissionFxId) == false)
+            frmMenuCustomization objFrm = null;
+            try
             {
-                return;
+                if (CheckPermission(intPermissionFxId) == false)
+                {
+                    ((Form)frmPreview).Dispose();
+                    return;
+                }
+                foreach (Form frmChild in frmParent.MdiChildren)
+                {
+                    if (frmChild is frmMenuCustomization)
+                    {
+                        ((Form)frmPreview).Dispose();
+                        frmChild.Activate();
+                        frmChild.Focus();
+                        return;
+                    }
+                }
+                objFrm = new frmMenuCustomization(GetCaption(CaptionLanguage, "frmMenuCustomization", "Menu Customization"), frmPreview, objRibbon);
+                objFrm.MdiParent = frmParent;
+                objFrm.Show();
+            }
+            catch (Exception ex)
+            {
+                ExceptionLog.WriteErrorLog("ShowMenuCustomizationHR", ex);
+                WindowsOperation.MsgBox("ShowMenuCustomizationHR :: " + ex.Message, MessageBoxIcon.Error);
             }
         }
         #endregion Screens

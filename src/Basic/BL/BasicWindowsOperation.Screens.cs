@@ -55,13 +55,6 @@ namespace Basic.BL
         {
             return ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmUserPrivilege", "User Privilege", "MstrUserPrivileges", "SELECT * FROM MstrUserPrivileges ORDER BY UserPrivilegeNumber");
         }
-        /// <summary>
-        /// Attendance machine transfer; until its own issue, the shared screen over the machine log.
-        /// </summary>
-        public static frmGridScreen ShowAttendenceTrasfer(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
-        {
-            return ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmAttendenceTrasfer", "Attendance Machine Transfer", "TransAttendanceMachineLog", "SELECT * FROM TransAttendanceMachineLog ORDER BY MachineLogNumber");
-        }
         #endregion Screens
     }
 }

@@ -62,6 +62,15 @@ namespace Basic.BL
         /// </summary>
         public static frmGridScreen ShowGridScreen(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage, string strFormName, string strTitle, string strTableName, string strSelect, params NpgsqlParameter[] parameters)
         {
+            return ShowScreen(frmParent, intPermissionFxId, strFormName, () => new frmGridScreen(strFormName, GetCaption(CaptionLanguage, strFormName, strTitle), strTableName, strSelect, parameters));
+        }
+
+        /// <summary>
+        /// Opens the screen that NewScreen makes as an MDI child of frmParent, once: a second call focuses the
+        /// open screen named strFormName. Returns null when the permission is refused.
+        /// </summary>
+        public static frmGridScreen ShowScreen(Form frmParent, int intPermissionFxId, string strFormName, Func<frmGridScreen> NewScreen)
+        {
             frmGridScreen objFrm = null;
             try
             {
@@ -78,14 +87,14 @@ namespace Basic.BL
                         return (frmGridScreen)frmChild;
                     }
                 }
-                objFrm = new frmGridScreen(strFormName, GetCaption(CaptionLanguage, strFormName, strTitle), strTableName, strSelect, parameters);
+                objFrm = NewScreen();
                 objFrm.MdiParent = frmParent;
                 objFrm.Show();
             }
             catch (Exception ex)
             {
-                ExceptionLog.WriteErrorLog("ShowGridScreen", ex);
-                WindowsOperation.MsgBox("ShowGridScreen :: " + ex.Message, MessageBoxIcon.Error);
+                ExceptionLog.WriteErrorLog("ShowScreen", ex);
+                WindowsOperation.MsgBox("ShowScreen :: " + ex.Message, MessageBoxIcon.Error);
             }
             return objFrm;
         }

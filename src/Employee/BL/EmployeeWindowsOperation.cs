@@ -201,10 +201,6 @@ namespace Employee.BL
         {
             return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmConfigGeneralOptionsHR", "General Options", "ConfigGeneralOptions", "SELECT * FROM ConfigGeneralOptions ORDER BY GeneralOptionNumber");
         }
-        public static frmGridScreen ShowAttendenceImport(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
-        {
-            return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmAttendenceImport", "Attendance Import", "TransAttendanceLog", "SELECT * FROM TransAttendanceLog ORDER BY AttendanceLogNumber");
-        }
         #endregion Settings
 
         #region Reports
@@ -229,9 +225,12 @@ namespace Employee.BL
         {
             return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmAttendanceMachineLog", "Machine Log", null, "SELECT m.EnrollNumber, e.EmployeeCode, e.EmployeeName, m.PunchTime FROM TransAttendanceMachineLog m LEFT JOIN MstrEmployee e USING (EmployeeNumber) ORDER BY m.PunchTime, m.EnrollNumber");
         }
+        /// <summary>
+        /// First and last punch of each employee's day, from the imported and the machine's punches.
+        /// </summary>
         public static frmGridScreen ShowAttendenceTimeWise(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
         {
-            return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmAttendenceTimeWise", "Time Wise Attendance", null, "SELECT l.PunchTime::date AS PunchDate, e.EmployeeCode, e.EmployeeName, MIN(l.PunchTime)::time AS FirstPunch, MAX(l.PunchTime)::time AS LastPunch, MAX(l.PunchTime) - MIN(l.PunchTime) AS WorkedTime FROM TransAttendanceLog l JOIN MstrEmployee e USING (EmployeeNumber) GROUP BY 1, e.EmployeeCode, e.EmployeeName ORDER BY 1");
+            return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmAttendenceTimeWise", "Time Wise Attendance", null, "SELECT l.PunchTime::date AS PunchDate, e.EmployeeCode, e.EmployeeName, MIN(l.PunchTime)::time AS FirstPunch, MAX(l.PunchTime)::time AS LastPunch, MAX(l.PunchTime) - MIN(l.PunchTime) AS WorkedTime FROM (SELECT EmployeeNumber, PunchTime FROM TransAttendanceLog UNION ALL SELECT EmployeeNumber, PunchTime FROM TransAttendanceMachineLog) l JOIN MstrEmployee e USING (EmployeeNumber) GROUP BY 1, e.EmployeeCode, e.EmployeeName ORDER BY 1");
         }
         public static frmGridScreen ShowReportEmployeeLeaveEntries(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage, long BranchNumber)
         {

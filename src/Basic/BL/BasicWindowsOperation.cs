@@ -69,14 +69,10 @@ namespace Basic.BL
                 {
                     return null;
                 }
-                foreach (Form frmChild in frmParent.MdiChildren)
+                objFrm = FocusMdiChild(frmParent, strFormName) as frmGridScreen;
+                if (objFrm != null)
                 {
-                    if (frmChild.Name == strFormName && frmChild is frmGridScreen)
-                    {
-                        frmChild.Activate();
-                        frmChild.Focus();
-                        return (frmGridScreen)frmChild;
-                    }
+                    return objFrm;
                 }
                 objFrm = new frmGridScreen(strFormName, GetCaption(CaptionLanguage, strFormName, strTitle), strTableName, strSelect, parameters);
                 objFrm.MdiParent = frmParent;
@@ -88,6 +84,22 @@ namespace Basic.BL
                 WindowsOperation.MsgBox("ShowGridScreen :: " + ex.Message, MessageBoxIcon.Error);
             }
             return objFrm;
+        }
+        /// <summary>
+        /// The open MDI child of frmParent of that name, activated and focused; null when it is not open.
+        /// </summary>
+        public static Form FocusMdiChild(Form frmParent, string strFormName)
+        {
+            foreach (Form frmChild in frmParent.MdiChildren)
+            {
+                if (frmChild.Name == strFormName)
+                {
+                    frmChild.Activate();
+                    frmChild.Focus();
+                    return frmChild;
+                }
+            }
+            return null;
         }
         public static frmGridScreen ShowFinancialYearNew(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
         {

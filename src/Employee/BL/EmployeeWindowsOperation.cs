@@ -101,7 +101,7 @@ namespace Employee.BL
             return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmEmpOverTime", "Over Time Entry", "TransOverTime", "SELECT * FROM TransOverTime ORDER BY OverTimeNumber");
         }
         /// <summary>
-        /// Weekly Off, Weekly Off Entry, Weekly Off Interchange and (for now) Weekly Off Generation share TransWeeklyOff.
+        /// Weekly Off, Weekly Off Entry, Weekly Off Interchange and the rows of Weekly Off Generation share TransWeeklyOff.
         /// </summary>
         public static frmGridScreen ShowWeeklyOff(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
         {
@@ -150,22 +150,6 @@ namespace Employee.BL
             return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmEmployeeLoanEMI", "Loan EMI", "TransLoanEMI", "SELECT * FROM TransLoanEMI ORDER BY LoanEMINumber");
         }
         #endregion Entries
-
-        #region Process
-        // Until their own issues replace them, these open the shared screen over their table.
-        public static frmGridScreen ShowSalaryGeneration(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
-        {
-            return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmSalaryGeneration", "Salary Calculation", "TransSalary", "SELECT * FROM TransSalary ORDER BY SalaryNumber");
-        }
-        public static frmGridScreen ShowWeeklyOffGeneration(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
-        {
-            return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmWeeklyOffGeneration", "Weekly Off Generation", "TransWeeklyOff", "SELECT * FROM TransWeeklyOff ORDER BY WeeklyOffNumber");
-        }
-        public static frmGridScreen ShowWorkingMonthLock(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
-        {
-            return BasicWindowsOperation.ShowGridScreen(frmParent, intPermissionFxId, CaptionLanguage, "frmWorkingMonthLock", "Month Lock", "TransMonthLock", "SELECT * FROM TransMonthLock ORDER BY MonthLockNumber");
-        }
-        #endregion Process
 
         #region Settings
         /// <summary>

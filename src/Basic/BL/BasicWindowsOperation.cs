@@ -78,14 +78,10 @@ namespace Basic.BL
                 {
                     return null;
                 }
-                foreach (Form frmChild in frmParent.MdiChildren)
+                objFrm = FocusMdiChild(frmParent, strFormName) as frmGridScreen;
+                if (objFrm != null)
                 {
-                    if (frmChild.Name == strFormName && frmChild is frmGridScreen)
-                    {
-                        frmChild.Activate();
-                        frmChild.Focus();
-                        return (frmGridScreen)frmChild;
-                    }
+                    return objFrm;
                 }
                 objFrm = NewScreen();
                 objFrm.MdiParent = frmParent;
@@ -97,6 +93,22 @@ namespace Basic.BL
                 WindowsOperation.MsgBox("ShowScreen :: " + ex.Message, MessageBoxIcon.Error);
             }
             return objFrm;
+        }
+        /// <summary>
+        /// The open MDI child of frmParent of that name, activated and focused; null when it is not open.
+        /// </summary>
+        public static Form FocusMdiChild(Form frmParent, string strFormName)
+        {
+            foreach (Form frmChild in frmParent.MdiChildren)
+            {
+                if (frmChild.Name == strFormName)
+                {
+                    frmChild.Activate();
+                    frmChild.Focus();
+                    return frmChild;
+                }
+            }
+            return null;
         }
         public static frmGridScreen ShowFinancialYearNew(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
         {

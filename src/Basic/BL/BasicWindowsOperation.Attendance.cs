@@ -17,7 +17,7 @@ namespace Basic.BL
         /// </summary>
         public static frmPunchTransfer ShowAttendenceTrasfer(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
         {
-            return (frmPunchTransfer)ShowScreen(frmParent, intPermissionFxId, "frmAttendenceTrasfer", () =>
+            return ShowScreen(frmParent, intPermissionFxId, "frmAttendenceTrasfer", () =>
             {
                 string strAddress = Convert.ToString(BusinessBase.ExecuteScalar("SELECT OptionValue FROM ConfigGeneralOptions WHERE CompanyNumber = @Company AND OptionName = 'AttendanceMachineAddress'", new NpgsqlParameter("@Company", BasicGlobals.Company.CompanyNumber)));
                 return new frmPunchTransfer("frmAttendenceTrasfer", GetCaption(CaptionLanguage, "frmAttendenceTrasfer", "Attendance Machine Transfer"), "SELECT m.EnrollNumber, e.EmployeeName, m.PunchTime FROM TransAttendanceMachineLog m LEFT JOIN MstrEmployee e USING (EmployeeNumber) ORDER BY m.MachineLogNumber DESC", "Machine Address", strAddress, "Transfer", false, TransferAttendance);

@@ -69,16 +69,16 @@ namespace Basic.BL
         /// Opens the screen that NewScreen makes as an MDI child of frmParent, once: a second call focuses the
         /// open screen named strFormName. Returns null when the permission is refused.
         /// </summary>
-        public static frmGridScreen ShowScreen(Form frmParent, int intPermissionFxId, string strFormName, Func<frmGridScreen> NewScreen)
+        public static T ShowScreen<T>(Form frmParent, int intPermissionFxId, string strFormName, Func<T> NewScreen) where T : Form
         {
-            frmGridScreen objFrm = null;
+            T objFrm = null;
             try
             {
                 if (CheckPermission(intPermissionFxId) == false)
                 {
                     return null;
                 }
-                objFrm = FocusMdiChild(frmParent, strFormName) as frmGridScreen;
+                objFrm = FocusMdiChild(frmParent, strFormName) as T;
                 if (objFrm != null)
                 {
                     return objFrm;
@@ -124,32 +124,16 @@ namespace Basic.BL
         /// </summary>
         public static void ShowMenuCustomizationHR(Form frmParent, IMDIFormLite frmPreview, int intPermissionFxId, DataTable CaptionLanguage, RibbonControl objRibbon)
         {
-            frmMenuCustomization objFrm = null;
-            try
+            bool blnOpened = false;
+            ShowScreen(frmParent, intPermissionFxId, "frmMenuCustomization", () =>
             {
-                if (CheckPermission(intPermissionFxId) == false)
-                {
-                    ((Form)frmPreview).Dispose();
-                    return;
-                }
-                foreach (Form frmChild in frmParent.MdiChildren)
-                {
-                    if (frmChild is frmMenuCustomization)
-                    {
-                        ((Form)frmPreview).Dispose();
-                        frmChild.Activate();
-                        frmChild.Focus();
-                        return;
-                    }
-                }
-                objFrm = new frmMenuCustomization(GetCaption(CaptionLanguage, "frmMenuCustomization", "Menu Customization"), frmPreview, objRibbon);
-                objFrm.MdiParent = frmParent;
-                objFrm.Show();
-            }
-            catch (Exception ex)
+                frmMenuCustomization objFrm = new frmMenuCustomization(GetCaption(CaptionLanguage, "frmMenuCustomization", "Menu Customization"), frmPreview, objRibbon);
+                blnOpened = true;
+                return objFrm;
+            });
+            if (blnOpened == false)
             {
-                ExceptionLog.WriteErrorLog("ShowMenuCustomizationHR", ex);
-                WindowsOperation.MsgBox("ShowMenuCustomizationHR :: " + ex.Message, MessageBoxIcon.Error);
+                ((Form)frmPreview).Dispose();
             }
         }
         #endregion Screens

@@ -18,7 +18,7 @@ namespace Employee.BL
         /// </summary>
         public static frmPunchTransfer ShowAttendenceImport(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage)
         {
-            return (frmPunchTransfer)BasicWindowsOperation.ShowScreen(frmParent, intPermissionFxId, "frmAttendenceImport", () => new frmPunchTransfer("frmAttendenceImport", BasicWindowsOperation.GetCaption(CaptionLanguage, "frmAttendenceImport", "Attendance Import"), "SELECT e.EmployeeCode, e.EmployeeName, l.PunchTime FROM TransAttendanceLog l JOIN MstrEmployee e USING (EmployeeNumber) ORDER BY l.AttendanceLogNumber DESC", "File", "", "Import", true, ImportAttendance));
+            return BasicWindowsOperation.ShowScreen(frmParent, intPermissionFxId, "frmAttendenceImport", () => new frmPunchTransfer("frmAttendenceImport", BasicWindowsOperation.GetCaption(CaptionLanguage, "frmAttendenceImport", "Attendance Import"), "SELECT e.EmployeeCode, e.EmployeeName, l.PunchTime FROM TransAttendanceLog l JOIN MstrEmployee e USING (EmployeeNumber) ORDER BY l.AttendanceLogNumber DESC", "File", "", "Import", true, ImportAttendance));
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Basic.BL;
 using Basic.UI.Forms;
-using ExceptionHandle.BL;
 using Npgsql;
 using NpgsqlTypes;
 using SQLConnection.DAL;
@@ -45,28 +44,7 @@ namespace Employee.BL
         /// </summary>
         private static frmMonthProcess ShowMonthProcess(Form frmParent, int intPermissionFxId, DataTable CaptionLanguage, string strFormName, string strTitle, string strSelect, Action<string, DateTime> action, params string[] strActions)
         {
-            frmMonthProcess objFrm = null;
-            try
-            {
-                if (BasicWindowsOperation.CheckPermission(intPermissionFxId) == false)
-                {
-                    return null;
-                }
-                objFrm = BasicWindowsOperation.FocusMdiChild(frmParent, strFormName) as frmMonthProcess;
-                if (objFrm != null)
-                {
-                    return objFrm;
-                }
-                objFrm = new frmMonthProcess(strFormName, BasicWindowsOperation.GetCaption(CaptionLanguage, strFormName, strTitle), strSelect, action, strActions);
-                objFrm.MdiParent = frmParent;
-                objFrm.Show();
-            }
-            catch (Exception ex)
-            {
-                ExceptionLog.WriteErrorLog("ShowMonthProcess", ex);
-                WindowsOperation.MsgBox("ShowMonthProcess :: " + ex.Message, MessageBoxIcon.Error);
-            }
-            return objFrm;
+            return BasicWindowsOperation.ShowScreen(frmParent, intPermissionFxId, strFormName, () => new frmMonthProcess(strFormName, BasicWindowsOperation.GetCaption(CaptionLanguage, strFormName, strTitle), strSelect, action, strActions));
         }
         #endregion Process
 

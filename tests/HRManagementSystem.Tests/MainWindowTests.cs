@@ -10,6 +10,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTabbedMdi;
 using HRManagementSystem.UI.Forms;
 using Xunit;
+using static HRManagementSystem.Tests.Ui;
 
 namespace HRManagementSystem.Tests
 {
@@ -18,20 +19,9 @@ namespace HRManagementSystem.Tests
     /// </summary>
     public class MainWindowTests
     {
-        private static T Member<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
-        }
         private static void Raise(object obj, string strMethod, EventArgs e)
         {
             typeof(Control).GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, new object[] { e });
-        }
-        private static frmMain ShowMain()
-        {
-            frmMain frm = new frmMain();
-            frm.Show();
-            Ui.Pump();
-            return frm;
         }
         private static frmGridScreen Click(frmMain frm, string strItem)
         {

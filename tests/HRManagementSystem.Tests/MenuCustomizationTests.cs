@@ -15,17 +15,10 @@ namespace HRManagementSystem.Tests
     /// </summary>
     public class MenuCustomizationTests
     {
-        private static BarItem Item(Form frm, string strName)
-        {
-            return (BarItem)typeof(frmMain).GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
         private static frmMain ShowMain()
         {
             Session.Start();
-            frmMain frm = new frmMain();
-            frm.Show();
-            Ui.Pump();
-            return frm;
+            return Ui.ShowMain();
         }
         private static frmMenuCustomization Open(frmMain frm)
         {
@@ -55,9 +48,9 @@ namespace HRManagementSystem.Tests
 
                     frmMain frmPreview = (frmMain)screen.Preview();
                     Ui.Pump();
-                    Assert.Equal(BarItemVisibility.Never, Item(frmPreview, "bbtnBranch").Visibility);
-                    Assert.Equal("Staff", Item(frmPreview, "bbtnEmployee").Caption);
-                    Assert.Equal("Create Employee", Item(frm, "bbtnEmployee").Caption);
+                    Assert.Equal(BarItemVisibility.Never, Ui.Member<BarItem>(frmPreview, "bbtnBranch").Visibility);
+                    Assert.Equal("Staff", Ui.Member<BarItem>(frmPreview, "bbtnEmployee").Caption);
+                    Assert.Equal("Create Employee", Ui.Member<BarItem>(frm, "bbtnEmployee").Caption);
                     frmPreview.Close();
                     Ui.Pump();
                     Assert.True(frmPreview.IsDisposed);
@@ -66,12 +59,12 @@ namespace HRManagementSystem.Tests
                     screen.Data.Rows.Find("bbtnShift")["Visible"] = false;
                     frmPreview = (frmMain)screen.Preview();
                     Ui.Pump();
-                    Assert.Equal(BarItemVisibility.Never, Item(frmPreview, "bbtnShift").Visibility);
+                    Assert.Equal(BarItemVisibility.Never, Ui.Member<BarItem>(frmPreview, "bbtnShift").Visibility);
 
                     screen.Save();
-                    Assert.Equal(BarItemVisibility.Never, Item(frm, "bbtnBranch").Visibility);
-                    Assert.Equal("Staff", Item(frm, "bbtnEmployee").Caption);
-                    Assert.Equal(BarItemVisibility.Always, Item(frm, "bbtnDepartment").Visibility);
+                    Assert.Equal(BarItemVisibility.Never, Ui.Member<BarItem>(frm, "bbtnBranch").Visibility);
+                    Assert.Equal("Staff", Ui.Member<BarItem>(frm, "bbtnEmployee").Caption);
+                    Assert.Equal(BarItemVisibility.Always, Ui.Member<BarItem>(frm, "bbtnDepartment").Visibility);
                     Assert.Same(screen, Open(frm));
                     screen.Close();
                     Ui.Pump();
@@ -92,8 +85,8 @@ namespace HRManagementSystem.Tests
                     string strLayout = screen.GetLayoutXml();
                     WelviTorWindowsOperation.SetBarMangerLayout(frm.MainRibbon, strLayout.Substring(0, strLayout.Length - 12));
                     WelviTorWindowsOperation.SetBarMangerLayout(frm.MainRibbon, strLayout.Replace("Visibility=\"Never\"", "Visibility=\"Hidden\""));
-                    Assert.Equal(BarItemVisibility.Always, Item(frm, "bbtnBranch").Visibility);
-                    Assert.Equal("Create Employee", Item(frm, "bbtnEmployee").Caption);
+                    Assert.Equal(BarItemVisibility.Always, Ui.Member<BarItem>(frm, "bbtnBranch").Visibility);
+                    Assert.Equal("Create Employee", Ui.Member<BarItem>(frm, "bbtnEmployee").Caption);
                 }
             });
         }

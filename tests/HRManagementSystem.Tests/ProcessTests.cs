@@ -19,10 +19,7 @@ namespace HRManagementSystem.Tests
         private static frmMain ShowMain()
         {
             Session.Start();
-            frmMain frm = new frmMain();
-            frm.Show();
-            Ui.Pump();
-            return frm;
+            return Ui.ShowMain();
         }
         private static int Insert(string strSQL, params object[] values)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using Basic.BL;
 using Basic.UI.Forms;
 using DevExpress.XtraEditors;
 using HRManagementSystem.BL;
+using HRManagementSystem.UI.Forms;
 using Npgsql;
 using SQLConnection.BL;
 using SQLConnection.DAL;
@@ -64,6 +66,24 @@ namespace HRManagementSystem.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
+        }
+
+        /// <summary>
+        /// A main window, shown as the start shows it.
+        /// </summary>
+        public static frmMain ShowMain()
+        {
+            frmMain frm = new frmMain();
+            frm.Show();
+            Pump();
+            return frm;
+        }
+        /// <summary>
+        /// A private field of the window, such as a ribbon item.
+        /// </summary>
+        public static T Member<T>(object obj, string strName)
+        {
+            return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Basic.UI.Forms;
 using DevExpress.XtraBars;

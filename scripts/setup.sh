@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs what the program needs (Mono, libgdiplus, Xvfb, PostgreSQL), starts PostgreSQL and makes sure
-# the database named by $1 exists with the schema of src/Database/HR.sql. Sourced by test.sh and start.sh.
+# the database named by $1 exists with the schema of src/Database/HR.sql. Run by test.sh and start.sh.
 set -euo pipefail
 cd "$(dirname "${BASH_SOURCE[0]}")/.."
 missing=""
@@ -19,5 +19,5 @@ if [ "${2:-}" = "fresh" ]; then
     su postgres -c "dropdb --if-exists $database"
 fi
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname = '$database'\"" | grep -q 1 || su postgres -c "createdb -O hr $database"
-su postgres -c "psql -q -v ON_ERROR_STOP=1 -d $database" < src/Database/HR.sql >/dev/null
+su postgres -c "PGOPTIONS='-c client_min_messages=warning' psql -q -v ON_ERROR_STOP=1 -d $database" < src/Database/HR.sql >/dev/null
 su postgres -c "psql -q -d $database -c 'GRANT ALL ON ALL TABLES IN SCHEMA public TO hr; GRANT ALL ON ALL SEQUENCES IN SCHEMA public TO hr; GRANT ALL ON SCHEMA public TO hr'" >/dev/null

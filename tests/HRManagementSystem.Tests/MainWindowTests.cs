@@ -46,6 +46,18 @@ namespace HRManagementSystem.Tests
                     Assert.Equal(BarItemVisibility.Never, Member<BarItem>(frm, "btnMenuPrivilage").Visibility);
                     frm.MenuPrivilage();
                     Assert.Single(Member<RibbonPageGroup>(frm, "ribbonPageGroup1").ItemLinks.Cast<BarItemLink>(), l => l.Item == Member<BarItem>(frm, "bbtnDEpDesignation"));
+                    Assert.DoesNotContain(Member<RibbonPageGroup>(frm, "ribbonPageGroup20").ItemLinks.Cast<BarItemLink>(), l => l.Item == Member<BarItem>(frm, "bbtnOT"));
+                    Session.Sql("UPDATE MstrSoftwareType SET SoftwareTypeMenu = '8' WHERE SoftwareTypeNumber = 5");
+                    try
+                    {
+                        frm.MenuPrivilage();
+                        frm.MenuPrivilage();
+                    }
+                    finally
+                    {
+                        Session.Sql("UPDATE MstrSoftwareType SET SoftwareTypeMenu = '5' WHERE SoftwareTypeNumber = 5");
+                    }
+                    Assert.Single(Member<RibbonPageGroup>(frm, "ribbonPageGroup20").ItemLinks.Cast<BarItemLink>(), l => l.Item == Member<BarItem>(frm, "bbtnOT"));
                 }
             });
         }

@@ -134,14 +134,11 @@ namespace HRManagementSystem.Tests
                 {
                     frmGridScreen screen = Click(frm, "bbtnEmployee");
                     Assert.Equal("Staff", screen.Text);
-                    screen.GridView.AddNewRow();
+                    Dialogs.Press(screen, "New");
                     screen.GridView.SetFocusedRowCellValue("employeecode", strCode);
                     screen.GridView.SetFocusedRowCellValue("employeename", "Asha Menon");
-                    Assert.True(screen.Save());
-                    screen.Close();
-                    Ui.Pump();
-                    screen = Click(frm, "bbtnEmployee");
-                    Assert.Single(screen.Data.Select("employeecode = '" + strCode + "' AND employeename = 'Asha Menon'"));
+                    Dialogs.Press(screen, "Save");
+                    Assert.Equal("Asha Menon", Session.Scalar("SELECT EmployeeName FROM MstrEmployee WHERE EmployeeCode = @p0", strCode));
                 }
                 Session.Sql("DELETE FROM MstrLanguageCaption WHERE CaptionName = 'frmEmployee'");
             });

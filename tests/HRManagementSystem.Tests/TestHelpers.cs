@@ -170,7 +170,7 @@ namespace HRManagementSystem.Tests
         {
             return frm => Press(frm, strButton);
         }
-        public static void Press(frmDialog frm, string strButton)
+        public static void Press(Control frm, string strButton)
         {
             SimpleButton button = AllControls(frm).OfType<SimpleButton>().First(b => b.Text == strButton);
             button.PerformClick();

@@ -13,8 +13,8 @@ using SQLConnection.DAL;
 namespace Basic.UI.Forms
 {
     /// <summary>
-    /// The shared screen: a grid over one SELECT. With a table name its rows are editable and Save writes
-    /// them back to that table; without one it is a read-only report.
+    /// The shared screen: a grid over one SELECT. With a table name its rows are editable, New adds a row and Save
+    /// writes them back to that table; without one it is a read-only report.
     /// </summary>
     public class frmGridScreen : XtraForm, IReleaseMemory
     {
@@ -38,6 +38,9 @@ namespace Basic.UI.Forms
             if (IsEditable)
             {
                 FlowLayoutPanel pnlButtons = new FlowLayoutPanel() { Dock = DockStyle.Top, AutoSize = true };
+                SimpleButton btnNew = new SimpleButton() { Text = "New", AutoSize = true };
+                btnNew.Click += (sender, e) => GridView.AddNewRow();
+                pnlButtons.Controls.Add(btnNew);
                 SimpleButton btnSave = new SimpleButton() { Text = "Save", AutoSize = true };
                 btnSave.Click += (sender, e) => Save();
                 pnlButtons.Controls.Add(btnSave);

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms grid (not available here), written for this program only: a GridControl
-// hosting a DataGridView, and a GridView that edits and commits rows through the binding's CurrencyManager.
+// hosting a DataGridView, and a GridView that edits and commits rows through the binding's CurrencyManager. Like the
+// real grid, it does not leave a row that cannot be committed: it raises InvalidRowException and stays on the row.
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -14,19 +15,19 @@ namespace DevExpress.XtraGrid
     {
         private object dataSource;
         internal readonly DataGridView Grid;
-        /// <summary>Set when the DataGridView refused a value since the last ValidateEditor.</summary>
-        internal bool DataErrorSeen;
+        /// <summary>Why the DataGridView refused a value since the last ValidateEditor.</summary>
+        internal Exception DataError;
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new RowGrid(this)
             {
                 Dock = DockStyle.Fill, AutoGenerateColumns = true,
                 AllowUserToAddRows = false, AllowUserToDeleteRows = false
             };
             Grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e)
             {
-                DataErrorSeen = true;
+                DataError = e.Exception;
                 e.ThrowException = false;
                 e.Cancel = true;
             };
@@ -48,6 +49,28 @@ namespace DevExpress.XtraGrid
 
         public BaseView MainView { get; private set; }
     }
+
+    /// <summary>The DataGridView of a GridControl: moving to another row first commits the focused row.</summary>
+    internal class RowGrid : DataGridView
+    {
+        private readonly GridControl owner;
+        internal RowGrid(GridControl owner) { this.owner = owner; }
+
+        private GridView View { get { return (GridView)owner.MainView; } }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.Cell || hit.RowIndex == View.FocusedRowHandle || View.LeaveRow()) base.OnMouseDown(e);
+        }
+
+        /// <summary>A move by key or by CurrentCell; one that follows the binding's position is let through.</summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (rowIndex >= 0 && rowIndex != View.FocusedRowHandle && !View.LeaveRow()) return false;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+    }
 }
 
 namespace DevExpress.XtraGrid.Views.Base
@@ -63,11 +86,11 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             DataGridView g = GridControl.Grid;
             if (!g.IsCurrentCellInEditMode) return true;
-            GridControl.DataErrorSeen = false;
+            GridControl.DataError = null;
             bool ok;
             try { ok = g.EndEdit(); }
-            catch (Exception) { ok = false; }
-            return ok && !GridControl.DataErrorSeen;
+            catch (Exception ex) { ok = false; GridControl.DataError = ex; }
+            return ok && GridControl.DataError == null;
         }
 
         internal CurrencyManager Binding
@@ -79,6 +102,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 return g.BindingContext[g.DataSource] as CurrencyManager;
             }
         }
+    }
+
+    public class InvalidRowExceptionEventArgs : EventArgs
+    {
+        internal InvalidRowExceptionEventArgs(Exception exception) { ErrorText = exception.Message; }
+
+        /// <summary>The rule that the row breaks.</summary>
+        public string ErrorText { get; private set; }
     }
 }
 
@@ -98,6 +129,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal GridView(GridControl grid) : base(grid) { OptionsBehavior = new GridOptionsBehavior(grid.Grid); }
 
         public GridOptionsBehavior OptionsBehavior { get; private set; }
+
+        /// <summary>Raised when the focused row cannot be committed as it is left; the grid stays on the row.</summary>
+        public event EventHandler<InvalidRowExceptionEventArgs> InvalidRowException;
 
         public int RowCount { get { CurrencyManager cm = Binding; return cm == null ? 0 : cm.Count; } }
 
@@ -129,13 +163,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             return field == null ? null : field.GetValue(cm.List[rowHandle]);
         }
 
-        /// <summary>Adds a row, focuses it and leaves it in edit.</summary>
+        /// <summary>Commits the focused row, then adds a row, focuses it and leaves it in edit.</summary>
         public void AddNewRow()
         {
             CurrencyManager cm = Binding;
-            if (cm == null || !ValidateEditor()) return;
+            if (cm == null || !LeaveRow()) return;
             cm.AddNew();
             Resync(cm);
+            GridControl.Grid.Focus();
         }
 
         /// <summary>Sets a value in the focused row as an edit: the row stays modified until committed.</summary>
@@ -158,18 +193,34 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Commits the focused row; false, leaving it in edit, when the row breaks a column rule.</summary>
         public bool UpdateCurrentRow()
         {
-            if (!ValidateEditor()) return false;
+            return CommitRow() == null;
+        }
+
+        /// <summary>Commits the focused row before it is left; false, with InvalidRowException raised, when it cannot be.</summary>
+        internal bool LeaveRow()
+        {
+            Exception error = CommitRow();
+            if (error == null) return true;
+            if (InvalidRowException != null) InvalidRowException(this, new InvalidRowExceptionEventArgs(error));
+            GridControl.Grid.Focus();
+            return false;
+        }
+
+        /// <summary>Commits the cell editor and the focused row; the reason when either is refused.</summary>
+        private Exception CommitRow()
+        {
+            if (!ValidateEditor()) return GridControl.DataError;
             CurrencyManager cm = Binding;
-            if (cm == null || cm.Count == 0 || cm.Position < 0) return true;
+            if (cm == null || cm.Count == 0 || cm.Position < 0) return null;
             try
             {
                 DataRowView row = cm.Current as DataRowView;
                 if (row == null) cm.EndCurrentEdit();
                 else if (row.IsNew || row.IsEdit) row.EndEdit();
             }
-            catch (Exception) { return false; }
+            catch (Exception ex) { return ex; }
             Resync(cm);
-            return true;
+            return null;
         }
 
         /// <summary>Rebinds the grid's rows when they no longer match the list (Mono's grid doubles a committed new row).</summary>

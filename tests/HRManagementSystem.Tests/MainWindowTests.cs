@@ -145,6 +145,34 @@ namespace HRManagementSystem.Tests
         }
 
         [Fact]
+        public void EmployeeScreen_StaysOnARowThatBreaksARuleWithAMessage_AndSavesItOnceComplete()
+        {
+            Ui.Run(() =>
+            {
+                Session.Start();
+                string strCode = "R" + DateTime.Now.Ticks;
+                Session.Sql("INSERT INTO MstrEmployee (EmployeeCode, EmployeeName) VALUES (@p0, 'Kept')", strCode + "K");
+                using (frmMain frm = ShowMain())
+                {
+                    frmGridScreen screen = Click(frm, "bbtnEmployee");
+                    Dialogs.Press(screen, "New");
+                    int intRows = screen.GridView.RowCount;
+                    screen.GridView.SetFocusedRowCellValue("employeename", "Ravi Kumar");
+                    Dialogs.Answer(Dialogs.Press("OK"), Dialogs.Press("OK"));
+                    Dialogs.Press(screen, "New");
+                    Assert.Equal(intRows, screen.GridView.RowCount);
+                    DataGridView grid = (DataGridView)screen.Grid.Controls[0];
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    Assert.Equal(intRows - 1, grid.CurrentCell.RowIndex);
+                    Assert.Equal(2, Dialogs.Messages.Count(m => m.Contains("employeecode")));
+                    screen.GridView.SetFocusedRowCellValue("employeecode", strCode);
+                    Dialogs.Press(screen, "Save");
+                    Assert.Equal("Ravi Kumar", Session.Scalar("SELECT EmployeeName FROM MstrEmployee WHERE EmployeeCode = @p0", strCode));
+                }
+            });
+        }
+
+        [Fact]
         public void Reports_ShowTheirRowsNarrowedByTheBranchGiven()
         {
             Ui.Run(() =>

@@ -45,6 +45,7 @@ namespace Basic.UI.Forms
                 btnSave.Click += (sender, e) => Save();
                 pnlButtons.Controls.Add(btnSave);
                 Controls.Add(pnlButtons);
+                GridView.InvalidRowException += (sender, e) => WindowsOperation.MsgBox(e.ErrorText, MessageBoxIcon.Warning);
             }
             RefreshData();
         }

@@ -58,6 +58,7 @@ namespace DevExpress.XtraGrid
 
         private GridView View { get { return (GridView)owner.MainView; } }
 
+        /// <summary>A click on another row's cell; Mono's own handler would select that cell even when the move is refused.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             HitTestInfo hit = HitTest(e.X, e.Y);

@@ -58,9 +58,11 @@ namespace DevExpress.XtraGrid
 
         private GridView View { get { return (GridView)owner.MainView; } }
 
-        /// <summary>A click on another row's cell; Mono's own handler would select that cell even when the move is refused.</summary>
+        /// <summary>A click on another row's cell; Mono's own handler would select that cell even when the move is refused.
+        /// The click first gives the grid the keyboard, which Mono leaves elsewhere after a button closed a cell editor.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            if (!ContainsFocus) Focus();
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (hit.Type != DataGridViewHitTestType.Cell || hit.RowIndex == View.FocusedRowHandle || View.LeaveRow()) base.OnMouseDown(e);
         }

@@ -73,6 +73,23 @@ namespace DevExpress.XtraGrid
             if (rowIndex >= 0 && rowIndex != View.FocusedRowHandle && !View.LeaveRow()) return false;
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
+
+        /// <summary>Text-box columns get cells that give an emptied value to the row as DBNull.</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column is DataGridViewTextBoxColumn) e.Column.CellTemplate = new EmptiableCell();
+            base.OnColumnAdded(e);
+        }
+    }
+
+    /// <summary>A text-box cell whose emptied value, in a column that is not text, is DBNull (Mono's cell converts "" to the column's type).</summary>
+    internal class EmptiableCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            if ("".Equals(formattedValue) && ValueType != typeof(string)) return DBNull.Value;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
     }
 }
 

@@ -148,20 +148,24 @@ namespace HRManagementSystem.BL
             // Requires BasicGlobals.Company to be set, because the currency is looked up from its
             // CurrencyNumber.
             BusinessBase.OpenserverExclusive();
+            try
+            {
+                BasicGlobals.RegistryOptions = RegistrySettings.GetRegistrySettings();
+                // Indexing with [0] requires GetCurrency to return at least one row for the company's
+                // currency. An empty result throws here.
+                BasicGlobals.Currency = MstrCurrency.GetCurrency(BasicGlobals.Company.CurrencyNumber, 0)[0];
+                // Copied into ControlsGlobals so that controls format amounts with the company's
+                // decimals and symbol.
+                ControlsGlobals.DecimalPlaces = BasicGlobals.Currency.CurrencyDecimals;
+                ControlsGlobals.CurrencySymbol = BasicGlobals.Currency.CurrencySymbol;
 
-            BasicGlobals.RegistryOptions = RegistrySettings.GetRegistrySettings();
-            // Indexing with [0] requires GetCurrency to return at least one row for the company's
-            // currency. An empty result throws here.
-            BasicGlobals.Currency = MstrCurrency.GetCurrency(BasicGlobals.Company.CurrencyNumber, 0)[0];
-            // Copied into ControlsGlobals so that controls format amounts with the company's
-            // decimals and symbol.
-            ControlsGlobals.DecimalPlaces = BasicGlobals.Currency.CurrencyDecimals;
-            ControlsGlobals.CurrencySymbol = BasicGlobals.Currency.CurrencySymbol;
-
-            BasicWindowsOperation.GetInventoryOptions();
-            BasicWindowsOperation.GetGeneralOptionsSettingUserLevelHierarchyOrderNumber(BasicGlobals.GeneralOptions);
-
-            BusinessBase.CloseserverExclusive();
+                BasicWindowsOperation.GetInventoryOptions();
+                BasicWindowsOperation.GetGeneralOptionsSettingUserLevelHierarchyOrderNumber(BasicGlobals.GeneralOptions);
+            }
+            finally
+            {
+                BusinessBase.CloseserverExclusive();
+            }
         }
         /// <summary>
         /// Returns the current financial year. When none exists, the first-time financial year form
@@ -424,11 +428,17 @@ namespace HRManagementSystem.BL
             backgroundWorkerDB.RunWorkerCompleted += (object sender, RunWorkerCompletedEventArgs e) =>
             {
                 // RunWorkerCompleted is raised whether DoWork finished or threw, so the form
-                // closes in both cases.
+                // closes in both cases, and an error from DoWork is shown.
                 frmProgress.Close();
+                if (e.Error != null)
+                {
+                    WindowsOperation.MsgBox("DatabaseUpdate :: " + e.Error.Message, System.Windows.Forms.MessageBoxIcon.Error);
+                }
             };
             backgroundWorkerDB.RunWorkerAsync(frmProgress);
             frmProgress.ShowDialog();
+            frmProgress.Dispose();
+            backgroundWorkerDB.Dispose();
         }
 
         /// <summary>
@@ -602,7 +612,7 @@ namespace HRManagementSystem.BL
         Report_Member_Points = 90704,
         Database_Location_Company = 90706,
         Report_Member_Redemption_Summary = 90705,
-        Report_Member_Points_Month_Wise = 90705,
+        Report_Member_Points_Month_Wise = 90707,
         Report_Production = 908,
         Report_Production_Items = 90801,
         Report_Production_Raw_Materials = 90802,

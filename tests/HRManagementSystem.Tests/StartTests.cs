@@ -170,6 +170,10 @@ namespace HRManagementSystem.Tests
                     BasicGlobals.IsDemoVersion = true;
                     WelviTorMain.DatabaseUpdate();
                     Assert.Equal("updatemarker", Session.Scalar("SELECT to_regclass('updatemarker')::text"));
+                    File.WriteAllText("DatabaseUpdate.sql", "CREATE TABLE UpdateMarker (MarkerNumber int);");
+                    Dialogs.Answer(Dialogs.Press("OK"));
+                    WelviTorMain.DatabaseUpdate();
+                    Assert.Contains(Dialogs.Messages, m => m.Contains("\"updatemarker\" already exists"));
                     File.Delete("DatabaseUpdate.sql");
                     Assert.False(WelviTorMain.DatabaseUpdateValidaion());
                 }

@@ -271,7 +271,7 @@ namespace HRManagementSystem.UI.Forms
                     bbtnLogoff.Caption = "Log off " + BasicGlobals.User.UserName;
                     if (IsHigherUser == true)
                     {
-                        for (int i = this.xtraTabbedMdiManager.Pages.Count; i >= this.xtraTabbedMdiManager.Pages.Count; i--)
+                        for (int i = this.xtraTabbedMdiManager.Pages.Count; i >= 1; i--)
                         {
                             var frm = this.xtraTabbedMdiManager.Pages[i - 1].MdiChild as XtraForm;
                             // Only tabs holding an XtraForm that implements IReleaseMemory are

@@ -169,8 +169,7 @@ namespace HRManagementSystem.BL
         }
         /// <summary>
         /// Returns the current financial year. When none exists, the first-time financial year form
-        /// is shown and its result is returned. The number 120706 is
-        /// PrivilegeItemMain.Financial_Year.
+        /// is shown and its result is returned.
         /// </summary>
         public static MstrFinYear ShowFinancialYear()
         {
@@ -179,7 +178,7 @@ namespace HRManagementSystem.BL
             finyear = MstrFinYear.GetCurrentFinYear();
             if (finyear == null)
             {
-                finyear = BasicWindowsOperation.ShowFinancialYearFirstTime(null, 120706, true);
+                finyear = BasicWindowsOperation.ShowFinancialYearFirstTime(null, (int)PrivilegeItemMain.Financial_Year, true);
             }
             return finyear;
         }
@@ -213,10 +212,9 @@ namespace HRManagementSystem.BL
                 }
                 if (companyList == null || companyList.Count == 0)
                 {
-                    // With no company, the first-time company form is shown. The number 120703 is
-                    // PrivilegeItemMain.Company_Creation. If the form still yields none, the
-                    // method returns false.
-                    companyList = BasicWindowsOperation.ShowCompanyFirstTime(null, 120703, BasicGlobals.CaptionLanguage, true);
+                    // With no company, the first-time company form is shown. If the form still
+                    // yields none, the method returns false.
+                    companyList = BasicWindowsOperation.ShowCompanyFirstTime(null, (int)PrivilegeItemMain.Company_Creation, BasicGlobals.CaptionLanguage, true);
                     if (companyList.Count == 0)
                     {
                         return success;

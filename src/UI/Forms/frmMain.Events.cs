@@ -120,78 +120,78 @@ namespace HRManagementSystem.UI.Forms
             // keep their previous Tag.
             try
             {
-                bbtnDashBoard.Tag = MenuInformation.NewMemberInformation(3042, 3127, bbtnDashBoard.Caption, false, false, 0);
-                bbtnEmployee.Tag = MenuInformation.NewMemberInformation(409, 3128, bbtnEmployee.Caption, false, false, 0);
-                bbtnSalaryHeads.Tag = MenuInformation.NewMemberInformation(406, 2390, bbtnSalaryHeads.Caption, false, false, 0);
-                bbtnShift.Tag = MenuInformation.NewMemberInformation(3019, 3129, bbtnShift.Caption, false, false, 0);
-                bbtnLeaveType.Tag = MenuInformation.NewMemberInformation(405, 2389, bbtnLeaveType.Caption, false, false, 0);
-                bbtnBranch.Tag = MenuInformation.NewMemberInformation(397, 2384, bbtnBranch.Caption, false, false, 0);
-                bbtnDepartment.Tag = MenuInformation.NewMemberInformation(398, 2385, bbtnDepartment.Caption, false, false, 0);
-                bbtnDesignation.Tag = MenuInformation.NewMemberInformation(403, 2387, bbtnDesignation.Caption, false, false, 0);
-                bbtnHoliday.Tag = MenuInformation.NewMemberInformation(404, 2388, bbtnHoliday.Caption, false, false, 0);
-                bbtnAttedance.Tag = MenuInformation.NewMemberInformation(3020, 3113, bbtnAttedance.Caption, false, false, 0);
-                bbtnAttendanceLog.Tag = MenuInformation.NewMemberInformation(3021, 3114, bbtnAttendanceLog.Caption, false, false, 0);
-                bbtnAttendenceList.Tag = MenuInformation.NewMemberInformation(3024, 3118, bbtnAttendenceList.Caption, false, false, 0);
-                btnLeaveApplication.Tag = MenuInformation.NewMemberInformation(412, 3132, btnLeaveApplication.Caption, false, false, 0);
-                btnPaid.Tag = MenuInformation.NewMemberInformation(3017, 3112, btnPaid.Caption, false, false, 0);
-                btnpayable.Tag = MenuInformation.NewMemberInformation(3018, 3111, btnpayable.Caption, false, false, 0);
-                btnOverTimeEntry.Tag = MenuInformation.NewMemberInformation(3043, 3130, btnOverTimeEntry.Caption, false, false, 0);
-                mnuweeklyoff.Tag = MenuInformation.NewMemberInformation(3023, 3117, mnuweeklyoff.Caption, false, false, 0);
-                btnWeeklyOff.Tag = MenuInformation.NewMemberInformation(3023, 3117, btnWeeklyOff.Caption, false, false, 0);
-                btnWeeklyOffMultipleEntry.Tag = MenuInformation.NewMemberInformation(3048, 3133, btnWeeklyOffMultipleEntry.Caption, false, false, 0);
-                barbtnWOffGen.Tag = MenuInformation.NewMemberInformation(3081, 3133, barbtnWOffGen.Caption, false, false, 0);
-                bbtnWeeklyOffInterchange.Tag = MenuInformation.NewMemberInformation(3086, 3133, bbtnWeeklyOffInterchange.Caption, false, false, 0);
-                btnSalaryCal.Tag = MenuInformation.NewMemberInformation(3034, 3131, btnSalaryCal.Caption, false, false, 0);
-                btnSalRevision.Tag = MenuInformation.NewMemberInformation(408, 3102, btnSalRevision.Caption, false, false, 0);
-                btnDesSalLeave.Tag = MenuInformation.NewMemberInformation(407, 3107, btnDesSalLeave.Caption, false, false, 0);
-                btnBranchTransfer.Tag = MenuInformation.NewMemberInformation(3015, 3108, btnBranchTransfer.Caption, false, false, 0);
-                btnChangeDesignation.Tag = MenuInformation.NewMemberInformation(3016, 3109, btnChangeDesignation.Caption, false, false, 0);
-                btnShiftSettings.Tag = MenuInformation.NewMemberInformation(3019, 3110, btnShiftSettings.Caption, false, false, 0);
-                btnLeaveTypeSettings.Tag = MenuInformation.NewMemberInformation(410, 3104, btnLeaveTypeSettings.Caption, false, false, 0);
-                btnRptEmpDetails.Tag = MenuInformation.NewMemberInformation(3030, 3124, btnRptEmpDetails.Caption, false, false, 0);
-                btnRptAttendenceReg.Tag = MenuInformation.NewMemberInformation(3025, 3123, btnRptAttendenceReg.Caption, false, false, 0);
-                btnRptAttendanceLog.Tag = MenuInformation.NewMemberInformation(3039, 3122, btnRptAttendanceLog.Caption, false, false, 0);
-                btnRptAttendenceMonthWise.Tag = MenuInformation.NewMemberInformation(3026, 3121, btnRptAttendenceMonthWise.Caption, false, false, 0);
-                btnRptLeaveRegister.Tag = MenuInformation.NewMemberInformation(3040, 3119, btnRptLeaveRegister.Caption, false, false, 0);
-                btnRptWeeklyOff.Tag = MenuInformation.NewMemberInformation(3031, 3125, btnRptWeeklyOff.Caption, false, false, 0);
-                btnReportShiftAllotted.Tag = MenuInformation.NewMemberInformation(3087, 3125, btnReportShiftAllotted.Caption, false, false, 0);
-                btnRptUnauthorisedAbsence.Tag = MenuInformation.NewMemberInformation(3089, 3125, btnRptUnauthorisedAbsence.Caption, false, false, 0);
-                btnWeeklyOffSettings.Tag = MenuInformation.NewMemberInformation(3080, 3125, btnWeeklyOffSettings.Caption, false, false, 0);
-                btnRptSalRevision.Tag = MenuInformation.NewMemberInformation(3041, 3120, btnRptSalRevision.Caption, false, false, 0);
-                btnRptSalSlip.Tag = MenuInformation.NewMemberInformation(3036, 3126, btnRptSalSlip.Caption, false, false, 0);
-                bbtnRptExpence.Tag = MenuInformation.NewMemberInformation(416, 3115, bbtnRptExpence.Caption, false, false, 0);
-                bbtnRptOverTime.Tag = MenuInformation.NewMemberInformation(417, 3116, bbtnRptOverTime.Caption, false, false, 0);
-                btnRptBranchTransferLog.Tag = MenuInformation.NewMemberInformation(3091, 3116, btnRptBranchTransferLog.Caption, false, false, 0);
-                btnRptPromotionLog.Tag = MenuInformation.NewMemberInformation(3092, 3116, btnRptPromotionLog.Caption, false, false, 0);
-                bbtnDepartmentDesignation.Tag = MenuInformation.NewMemberInformation(3013, 3106, bbtnDepartmentDesignation.Caption, false, false, 0);
-                bbtnAttendenceMachineESSL.Tag = MenuInformation.NewMemberInformation(3046, 3117, bbtnAttendenceMachineESSL.Caption, false, false, 0);
-                bbtnLogoff.Tag = MenuInformation.NewMemberInformation(3076, 2389, bbtnLogoff.Caption, false, false, 0);
-                btnHeadPreview.Tag = MenuInformation.NewMemberInformation(454, 3135, btnHeadPreview.Caption, false, false, 0);
-                btnSalaryAdvance.Tag = MenuInformation.NewMemberInformation(477, 3136, btnSalaryAdvance.Caption, false, false, 0);
-                bbtnLoanGiven.Tag = MenuInformation.NewMemberInformation(476, 3137, bbtnLoanGiven.Caption, false, false, 0);
-                bbtnEmpLoanEMI.Tag = MenuInformation.NewMemberInformation(478, 3138, bbtnEmpLoanEMI.Caption, false, false, 0);
-                batbtnResignation.Tag = MenuInformation.NewMemberInformation(455, 3139, batbtnResignation.Caption, false, false, 0);
-                btnMonthLock.Tag = MenuInformation.NewMemberInformation(3082, 3140, btnMonthLock.Caption, false, false, 0);
-                bbtnMachineLog.Tag = MenuInformation.NewMemberInformation(3045, 3122, bbtnMachineLog.Caption, false, false, 0);
-                barbtnTimeWise.Tag = MenuInformation.NewMemberInformation(3026, 3122, barbtnTimeWise.Caption, false, false, 0);
-                barbtnRptSalaryStatement.Tag = MenuInformation.NewMemberInformation(3071, 3141, barbtnRptSalaryStatement.Caption, false, false, 0);
-                barbtnRptEmployerContribution.Tag = MenuInformation.NewMemberInformation(3071, 3141, barbtnRptEmployerContribution.Caption, false, false, 0);
-                bbtnReportSalaryAdvance.Tag = MenuInformation.NewMemberInformation(479, 3142, bbtnReportSalaryAdvance.Caption, false, false, 0);
-                bbtnLoanReport.Tag = MenuInformation.NewMemberInformation(480, 3143, bbtnLoanReport.Caption, false, false, 0);
-                bbtnLoanEMIReport.Tag = MenuInformation.NewMemberInformation(481, 3144, bbtnLoanEMIReport.Caption, false, false, 0);
-                bbtnUserMapping.Tag = MenuInformation.NewMemberInformation(3109, 3145, bbtnUserMapping.Caption, false, false, 0);
-                bbtnUserLevels.Tag = MenuInformation.NewMemberInformation(128, 3146, bbtnUserLevels.Caption, false, false, 0);
-                bbtnUserCreation.Tag = MenuInformation.NewMemberInformation(129, 3147, bbtnUserCreation.Caption, false, false, 0);
-                btnMenuPrivilage.Tag = MenuInformation.NewMemberInformation(162, 3148, btnMenuPrivilage.Caption, false, false, 0);
-                bbtnUserPrivilege.Tag = MenuInformation.NewMemberInformation(131, 3149, bbtnUserPrivilege.Caption, false, false, 0);
+                bbtnDashBoard.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpDashboard, (int)enMenu.HR_Masters_DashBoard, bbtnDashBoard.Caption, false, false, 0);
+                bbtnEmployee.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.Employee, (int)enMenu.HR_Masters_EmployeeDetails, bbtnEmployee.Caption, false, false, 0);
+                bbtnSalaryHeads.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.SalaryHead, (int)enMenu.HR_Masters_SalaryHead, bbtnSalaryHeads.Caption, false, false, 0);
+                bbtnShift.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.Shift, (int)enMenu.HR_Masters_Shift, bbtnShift.Caption, false, false, 0);
+                bbtnLeaveType.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.LeaveType, (int)enMenu.HR_Masters_LeaveType, bbtnLeaveType.Caption, false, false, 0);
+                bbtnBranch.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.Branch, (int)enMenu.HR_Masters_Branch, bbtnBranch.Caption, false, false, 0);
+                bbtnDepartment.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.Department, (int)enMenu.HR_Masters_Department, bbtnDepartment.Caption, false, false, 0);
+                bbtnDesignation.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.Designation, (int)enMenu.HR_Masters_Designation, bbtnDesignation.Caption, false, false, 0);
+                bbtnHoliday.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.Holiday, (int)enMenu.HR_Masters_Holidays, bbtnHoliday.Caption, false, false, 0);
+                bbtnAttedance.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.Attendence, (int)enMenu.HR_Process_Attendance_Attendance_Entry, bbtnAttedance.Caption, false, false, 0);
+                bbtnAttendanceLog.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.AttendenceLog, (int)enMenu.HR_Process_Attendance_Attendance_Log, bbtnAttendanceLog.Caption, false, false, 0);
+                bbtnAttendenceList.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpAttendanceList, (int)enMenu.HR_Process_Attendance_Attendance_List, bbtnAttendenceList.Caption, false, false, 0);
+                btnLeaveApplication.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpLeaveApplication, (int)enMenu.HR_Process_Employee_Leave_Entry, btnLeaveApplication.Caption, false, false, 0);
+                btnPaid.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ExpencePaid, (int)enMenu.HR_Process_Expense_Paid, btnPaid.Caption, false, false, 0);
+                btnpayable.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ExpencePayable, (int)enMenu.HR_Process_Expense_Payable, btnpayable.Caption, false, false, 0);
+                btnOverTimeEntry.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.OverTimeEntry, (int)enMenu.HR_Process_OverTimeEntry, btnOverTimeEntry.Caption, false, false, 0);
+                mnuweeklyoff.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.WeeklyOff, (int)enMenu.HR_Process_Trans_Weekly_Off, mnuweeklyoff.Caption, false, false, 0);
+                btnWeeklyOff.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.WeeklyOff, (int)enMenu.HR_Process_Trans_Weekly_Off, btnWeeklyOff.Caption, false, false, 0);
+                btnWeeklyOffMultipleEntry.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.WeeklyOffMultipleEntry, (int)enMenu.HR_Process_Weekly_Off_Multiple_Entry, btnWeeklyOffMultipleEntry.Caption, false, false, 0);
+                barbtnWOffGen.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.WeeklyOffGeneration, (int)enMenu.HR_Process_Weekly_Off_Multiple_Entry, barbtnWOffGen.Caption, false, false, 0);
+                bbtnWeeklyOffInterchange.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpWeekOffInterchange, (int)enMenu.HR_Process_Weekly_Off_Multiple_Entry, bbtnWeeklyOffInterchange.Caption, false, false, 0);
+                btnSalaryCal.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.SalaryGeneration, (int)enMenu.HR_Process_Salary_Calculation, btnSalaryCal.Caption, false, false, 0);
+                btnSalRevision.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpSalRevision, (int)enMenu.HR_Process_Salary_Revision, btnSalRevision.Caption, false, false, 0);
+                btnDesSalLeave.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpDesSalLeave, (int)enMenu.HR_Settings_Employee_EmpDesignation_Salary_And_Leave, btnDesSalLeave.Caption, false, false, 0);
+                btnBranchTransfer.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpBranchTransfer, (int)enMenu.HR_Settings_Employee_Branch_Transfer, btnBranchTransfer.Caption, false, false, 0);
+                btnChangeDesignation.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpChangeDesignation, (int)enMenu.HR_Settings_Employee_Change_Designation, btnChangeDesignation.Caption, false, false, 0);
+                btnShiftSettings.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpShiftSettings, (int)enMenu.HR_Settings_Employee_Employee_Shift, btnShiftSettings.Caption, false, false, 0);
+                btnLeaveTypeSettings.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpLeaveTypeSettings, (int)enMenu.HR_SettingsEmployee_Leave_Type, btnLeaveTypeSettings.Caption, false, false, 0);
+                btnRptEmpDetails.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportEmpDetails, (int)enMenu.HR_Report_Employee_Details, btnRptEmpDetails.Caption, false, false, 0);
+                btnRptAttendenceReg.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportAttendenceRegister, (int)enMenu.HR_Report_Emp_Attendance_Register, btnRptAttendenceReg.Caption, false, false, 0);
+                btnRptAttendanceLog.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportAttendenceLog, (int)enMenu.HR_Report_Employee_AttendanceLog_Report, btnRptAttendanceLog.Caption, false, false, 0);
+                btnRptAttendenceMonthWise.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportAttendenceMonthWise, (int)enMenu.HR_Report_Employee_Month_wise_Attendance_Register, btnRptAttendenceMonthWise.Caption, false, false, 0);
+                btnRptLeaveRegister.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportLeaveEntries, (int)enMenu.HR_Report_Employee_LeaveEntries_Report, btnRptLeaveRegister.Caption, false, false, 0);
+                btnRptWeeklyOff.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportWeeklyOffList, (int)enMenu.HR_Report_Employee_WeeklyOff, btnRptWeeklyOff.Caption, false, false, 0);
+                btnReportShiftAllotted.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportShiftAllotted, (int)enMenu.HR_Report_Employee_WeeklyOff, btnReportShiftAllotted.Caption, false, false, 0);
+                btnRptUnauthorisedAbsence.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportUnauthorisedAbsence, (int)enMenu.HR_Report_Employee_WeeklyOff, btnRptUnauthorisedAbsence.Caption, false, false, 0);
+                btnWeeklyOffSettings.Tag = MenuInformation.NewMemberInformation(3080, (int)enMenu.HR_Report_Employee_WeeklyOff, btnWeeklyOffSettings.Caption, false, false, 0);
+                btnRptSalRevision.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportEmpSalaryRevision, (int)enMenu.HR_Report_Employee_SalaryRevision_Report, btnRptSalRevision.Caption, false, false, 0);
+                btnRptSalSlip.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportEmpSalSlip, (int)enMenu.HR_Report_Employee_SalarySlip, btnRptSalSlip.Caption, false, false, 0);
+                bbtnRptExpence.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportEmpExpence, (int)enMenu.HR_Report_Transaction_Employee_Expense_Report, bbtnRptExpence.Caption, false, false, 0);
+                bbtnRptOverTime.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportEmpOverTime, (int)enMenu.HR_Report_Transaction_Employee_OverTime_Report, bbtnRptOverTime.Caption, false, false, 0);
+                btnRptBranchTransferLog.Tag = MenuInformation.NewMemberInformation(3091, (int)enMenu.HR_Report_Transaction_Employee_OverTime_Report, btnRptBranchTransferLog.Caption, false, false, 0);
+                btnRptPromotionLog.Tag = MenuInformation.NewMemberInformation(3092, (int)enMenu.HR_Report_Transaction_Employee_OverTime_Report, btnRptPromotionLog.Caption, false, false, 0);
+                bbtnDepartmentDesignation.Tag = MenuInformation.NewMemberInformation(3013, (int)enMenu.HR_Masters_Department_Designation, bbtnDepartmentDesignation.Caption, false, false, 0);
+                bbtnAttendenceMachineESSL.Tag = MenuInformation.NewMemberInformation(3046, (int)enMenu.HR_Attendence_Machine_Transfer, bbtnAttendenceMachineESSL.Caption, false, false, 0);
+                bbtnLogoff.Tag = MenuInformation.NewMemberInformation(3076, (int)enMenu.HR_Masters_LogOff, bbtnLogoff.Caption, false, false, 0);
+                btnHeadPreview.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpSalaryHeadsPreview, (int)enMenu.HR_Employee_Salary_Head_Preview, btnHeadPreview.Caption, false, false, 0);
+                btnSalaryAdvance.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.SalaryAdvance, (int)enMenu.HR_Employee_Salary_Advance, btnSalaryAdvance.Caption, false, false, 0);
+                bbtnLoanGiven.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.LoanGiven, (int)enMenu.HR_Employee_Employee_Loan, bbtnLoanGiven.Caption, false, false, 0);
+                bbtnEmpLoanEMI.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.LoanEMI, (int)enMenu.HR_Employee_Loan_EMI, bbtnEmpLoanEMI.Caption, false, false, 0);
+                batbtnResignation.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpSalaryResignation, (int)enMenu.HR_Employee_Resignation, batbtnResignation.Caption, false, false, 0);
+                btnMonthLock.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.WorkingMonthLock, (int)enMenu.HR_Employee_Month_Lock, btnMonthLock.Caption, false, false, 0);
+                bbtnMachineLog.Tag = MenuInformation.NewMemberInformation(3045, (int)enMenu.HR_Report_Employee_AttendanceLog_Report, bbtnMachineLog.Caption, false, false, 0);
+                barbtnTimeWise.Tag = MenuInformation.NewMemberInformation(3026, (int)enMenu.HR_Report_Employee_AttendanceLog_Report, barbtnTimeWise.Caption, false, false, 0);
+                barbtnRptSalaryStatement.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportSalaryStatement, (int)enMenu.HR_Report_Emp_SalaryStatement, barbtnRptSalaryStatement.Caption, false, false, 0);
+                barbtnRptEmployerContribution.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportEmployerContribution, (int)enMenu.HR_Report_Emp_SalaryStatement, barbtnRptEmployerContribution.Caption, false, false, 0);
+                bbtnReportSalaryAdvance.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportSalaryAdvance, (int)enMenu.HR_Report_Emp_SalaryAdvance, bbtnReportSalaryAdvance.Caption, false, false, 0);
+                bbtnLoanReport.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportLoan, (int)enMenu.HR_Report_Emp_Loan, bbtnLoanReport.Caption, false, false, 0);
+                bbtnLoanEMIReport.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.ReportLoanEMI, (int)enMenu.HR_Report_Emp_Loan_EMI, bbtnLoanEMIReport.Caption, false, false, 0);
+                bbtnUserMapping.Tag = MenuInformation.NewMemberInformation(3109, (int)enMenu.HR_Settings_User_Mapping, bbtnUserMapping.Caption, false, false, 0);
+                bbtnUserLevels.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.UserLevel, (int)enMenu.HR_Settings_User_Level, bbtnUserLevels.Caption, false, false, 0);
+                bbtnUserCreation.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.User, (int)enMenu.HR_Settings_Create_User, bbtnUserCreation.Caption, false, false, 0);
+                btnMenuPrivilage.Tag = MenuInformation.NewMemberInformation(162, (int)enMenu.HR_Settings_Menu_Customization, btnMenuPrivilage.Caption, false, false, 0);
+                bbtnUserPrivilege.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.UserPrivilege, (int)enMenu.HR_Settings_User_Privilege, bbtnUserPrivilege.Caption, false, false, 0);
                 // Change Password is the only item that passes true as the fifth argument.
-                bbtnChangePassword.Tag = MenuInformation.NewMemberInformation(132, 3153, bbtnChangePassword.Caption, false, true, 0);
-                bbtAttendenceMachine.Tag = MenuInformation.NewMemberInformation(131, 3149, bbtAttendenceMachine.Caption, false, false, 0);
-                barbtnAttendenceImport.Tag = MenuInformation.NewMemberInformation(131, 3149, barbtnAttendenceImport.Caption, false, false, 0);
-                mnuInitialise.Tag = MenuInformation.NewMemberInformation(156, 3151, mnuInitialise.Caption, false, false, 0);
-                mnuCompanyCreation.Tag = MenuInformation.NewMemberInformation(156, 3151, mnuCompanyCreation.Caption, false, false, 0);
-                bbtnGeneralOptions.Tag = MenuInformation.NewMemberInformation(120601, 3152, bbtnGeneralOptions.Caption, false, false, 0);
-                bbtnReportLeaveAnalysis.Tag = MenuInformation.NewMemberInformation(3115, 3146, bbtnReportLeaveAnalysis.Caption, false, false, 0);
+                bbtnChangePassword.Tag = MenuInformation.NewMemberInformation(132, (int)enMenu.HR_Settings_User_ChangePassword, bbtnChangePassword.Caption, false, true, 0);
+                bbtAttendenceMachine.Tag = MenuInformation.NewMemberInformation(131, (int)enMenu.HR_Settings_User_Privilege, bbtAttendenceMachine.Caption, false, false, 0);
+                barbtnAttendenceImport.Tag = MenuInformation.NewMemberInformation(131, (int)enMenu.HR_Settings_User_Privilege, barbtnAttendenceImport.Caption, false, false, 0);
+                mnuInitialise.Tag = MenuInformation.NewMemberInformation(156, (int)enMenu.HR_Settings_Create_Company, mnuInitialise.Caption, false, false, 0);
+                mnuCompanyCreation.Tag = MenuInformation.NewMemberInformation(156, (int)enMenu.HR_Settings_Create_Company, mnuCompanyCreation.Caption, false, false, 0);
+                bbtnGeneralOptions.Tag = MenuInformation.NewMemberInformation((int)PermissionFxId.EmpConfigOptions, (int)enMenu.HR_Settings_General_Options, bbtnGeneralOptions.Caption, false, false, 0);
+                bbtnReportLeaveAnalysis.Tag = MenuInformation.NewMemberInformation(3115, (int)enMenu.HR_Report_LeaveAnalysis, bbtnReportLeaveAnalysis.Caption, false, false, 0);
             }
             catch (Exception ex)
             {
@@ -208,11 +208,11 @@ namespace HRManagementSystem.UI.Forms
         }
         public void ShowFinancialYear()
         {
-            BasicWindowsOperation.ShowFinancialYearNew(this, 120706, BasicGlobals.CaptionLanguage);
+            BasicWindowsOperation.ShowFinancialYearNew(this, (int)PrivilegeItemMain.Financial_Year, BasicGlobals.CaptionLanguage);
         }
         public void ShowCompany()
         {
-            BasicWindowsOperation.ShowCompany(this, 120703, BasicGlobals.CaptionLanguage);
+            BasicWindowsOperation.ShowCompany(this, (int)PrivilegeItemMain.Company_Creation, BasicGlobals.CaptionLanguage);
         }
         public void ShowServerConnection()
         {

@@ -89,9 +89,6 @@ namespace HRManagementSystem.BL
             bool success = true;
             try
             {
-                string strRegSubKey;
-                strRegSubKey = SQLConnectionGlobals.RootRegistryUser + @"\UserPreference";
-
                 // Only the machine name is read here.
                 SQLConnectionGlobals.MachineName = SQLConnectionWindowsOperation.GetMachineName();
                 
@@ -234,7 +231,7 @@ namespace HRManagementSystem.BL
                     BasicGlobals.MultipleCompany = true;
                     company = BasicWindowsOperation.ShowCompanySelect(frmParent, companyList);
                     // Cancelling the picker returns false and leaves Company unchanged.
-                    if ((company != null))
+                    if (company != null)
                     {
                         BasicGlobals.Company = company;
                         success = true;
@@ -263,10 +260,10 @@ namespace HRManagementSystem.BL
                 // HigherUser is cleared before the result is checked, so a cancelled login also
                 // drops any earlier HigherUser.
                 BasicGlobals.HigherUser = null;
-                if ((user != null))
+                if (user != null)
                 {
                     success = true;
-                    if ((IsHigherUser))
+                    if (IsHigherUser)
                     {
                         BasicGlobals.HigherUser = (MstrUsers)user.Clone();
                     }
@@ -278,7 +275,7 @@ namespace HRManagementSystem.BL
                     BasicGlobals.UserPrivileges = MstrUserPrivileges.GetUserPrivileges(BasicGlobals.User.UserNumber, (long)BasicGlobals.SoftwareBehaviourType);
                     BasicGlobals.UserTransTypeVisibility = MstrTransType.GetUserTransTypeVisibility(BasicGlobals.User.UserLevelNumber);
 
-                    if ((IsHigherUser == false))
+                    if (IsHigherUser == false)
                     {
                         user.SetRegistry(SQLConnectionGlobals.RootRegistryUser + @"\UserPreference");
                         BasicGlobals.CaptionLanguage = BasicWindowsOperation.GetLanguageCaption(BasicGlobals.User.LanguageNumber);
@@ -349,7 +346,7 @@ namespace HRManagementSystem.BL
                 SQLConnectionGlobals.CouterDetails = LicGlobals.CounterList;
                 SQLConnectionGlobals.LocationCodeDefault = ServerDetails.GetDefaultLocationCode();
                 // Cancelling the server connection dialog fails the whole licence step.
-                if ((SQLConnectionWindowsOperation.ShowServerConnection(null) == DialogResult.OK))
+                if (SQLConnectionWindowsOperation.ShowServerConnection(null) == DialogResult.OK)
                 {
                     success = true;
                 }
@@ -446,7 +443,7 @@ namespace HRManagementSystem.BL
         /// </summary>
         public static bool DatabaseUpdateValidaion()
         {
-            if ((BasicGlobals.DebugMode))
+            if (BasicGlobals.DebugMode)
             {
                 return false;
             }
@@ -457,7 +454,7 @@ namespace HRManagementSystem.BL
             string strError = null;
             if(BasicGlobals.IsDemoVersion == false)
             {
-                if ((LicGlobals.FloatDBSettings.IsLicServer == false))
+                if (LicGlobals.FloatDBSettings.IsLicServer == false)
                 {
                     return false;
                 }

@@ -29,7 +29,6 @@ namespace HRManagementSystem.BL
             UTF8Encoding encoding = new UTF8Encoding();
             try
             {
-                RibbonPageGroup group = new RibbonPageGroup("hrGroup");
                 byte[] buffer = encoding.GetBytes(XML);
                 memoryStream.Write(buffer, 0, buffer.Length);
                 // The stream must be rewound after writing, or the restore would start reading at
@@ -45,7 +44,7 @@ namespace HRManagementSystem.BL
             {
             }
             // Reached with a live stream only when the try block failed before disposing it.
-            if (!(memoryStream == null))
+            if (memoryStream != null)
             {
                 memoryStream.Close();
                 memoryStream.Dispose();
@@ -59,18 +58,18 @@ namespace HRManagementSystem.BL
             {
                 // User numbers 1 and 2 keep every item. Only the hiding of empty groups runs for
                 // them.
-                if (BasicGlobals.User.UserNumber == 1 | BasicGlobals.User.UserNumber == 2)
+                if (BasicGlobals.User.UserNumber == 1 || BasicGlobals.User.UserNumber == 2)
                 {
                     RefreshRibbonBar(RibbonCtrl);
                     return;
                 }
 
-                for (int i = 0, loopTo = RibbonCtrl.Pages.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i < RibbonCtrl.Pages.Count; i++)
                 {
                     foreach (RibbonPageGroup rbPnlGrp in RibbonCtrl.Pages[i].Groups)
                     {
                         RibbonPageGroupItemLinkCollection objItemLinks = rbPnlGrp.ItemLinks;
-                        for (int j = 0, loopTo1 = objItemLinks.Count - 1; j <= loopTo1; j++)
+                        for (int j = 0; j < objItemLinks.Count; j++)
                         {
                             BarItem objitem = objItemLinks[j].Item;
 
@@ -138,13 +137,13 @@ namespace HRManagementSystem.BL
         public static void RefreshRibbonBar(RibbonControl RibbenCtrl)
         {
             int i = 0;
-            for (int PageCnt = 0, loopTo = RibbenCtrl.Pages.Count - 1; PageCnt <= loopTo; PageCnt++)
+            for (int PageCnt = 0; PageCnt < RibbenCtrl.Pages.Count; PageCnt++)
             {
                 foreach (RibbonPageGroup rbPnlGrp in RibbenCtrl.Pages[PageCnt].Groups)
                 {
                     i = 0;
                     RibbonPageGroupItemLinkCollection objItemCollection = rbPnlGrp.ItemLinks;
-                    for (int j = 0, loopTo1 = objItemCollection.Count - 1; j <= loopTo1; j++)
+                    for (int j = 0; j < objItemCollection.Count; j++)
                     {
                         // A group stays visible while at least one of its items is set to Always.
                         // Any other visibility value counts as hidden.
@@ -170,12 +169,12 @@ namespace HRManagementSystem.BL
         {
             try
             {
-                for (int i = 0, loopTo = RibbenCtrl.Pages.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i < RibbenCtrl.Pages.Count; i++)
                 {
                     foreach (RibbonPageGroup rbPnlGrp in RibbenCtrl.Pages[i].Groups)
                     {
                         RibbonPageGroupItemLinkCollection objItemCollection = rbPnlGrp.ItemLinks;
-                        for (int j = 0, loopTo1 = objItemCollection.Count - 1; j <= loopTo1; j++)
+                        for (int j = 0; j < objItemCollection.Count; j++)
                         {
                             objItemCollection[j].Item.Visibility = BarItemVisibility.Always;
                         }

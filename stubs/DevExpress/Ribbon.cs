@@ -50,7 +50,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPage Page;
 
         public RibbonPageGroup() { ItemLinks = new RibbonPageGroupItemLinkCollection(this); }
-        public RibbonPageGroup(string text) : this() { this.text = text; }
 
         public string Name { get; set; }
         public string Text { get { return text; } set { text = value; Changed(); } }

@@ -872,7 +872,7 @@ namespace HRManagementSystem.UI.Forms
             this.btnWeekOffDaysSettings.Caption = "Week Off Days Settings";
             this.btnWeekOffDaysSettings.Id = 102;
             this.btnWeekOffDaysSettings.Name = "btnWeekOffDaysSettings";
-            this.btnWeekOffDaysSettings.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.btnWeekOffDaysSettings.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnWeekOffDaysSettings_ItemClick);
             // 
             // barbtnWOffGen
             // 

@@ -352,8 +352,7 @@ namespace HRManagementSystem.UI.Forms
                     // their tab is removed. Other forms are left alone.
                     if (objFrm is IReleaseMemory)
                     {
-                        IReleaseMemory objFRM = (IReleaseMemory)objFrm;
-                        objFRM.ReleaseMemory();
+                        ((IReleaseMemory)objFrm).ReleaseMemory();
                     }
                 }
             }

@@ -273,7 +273,7 @@ namespace HRManagementSystem.UI.Forms
         /// <summary>
         /// Calculator Function
         /// </summary>
-        private                                                                 void frmMain_KeyDown(object sender, KeyEventArgs e)
+        private void frmMain_KeyDown(object sender, KeyEventArgs e)
         {
             // F12 opens the calculator for the active MDI child. ActiveMdiChild is null when no
             // child screen is open, and that null is passed on as it is.
@@ -450,7 +450,7 @@ namespace HRManagementSystem.UI.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnWeekOffDaysSettings_ItemClick(object sender, ItemClickEventArgs e)
         {
             ShowEmpWeekOffDays();
         }

@@ -642,17 +642,10 @@ namespace HRManagementSystem.UI.Forms
             EmployeeWindowsOperation.ShowAttendanceMachineLog(this, (int)PermissionFxId.ReportAttendenceLog, BasicGlobals.CaptionLanguage, EmpAttendanceMachineLog);
             
         }
-        /// <summary>
-        /// showUsers and ShowUsers make the same call with the same arguments.
-        /// </summary>
-        public void showUsers()
+        public void ShowUsers()
         {
             // The false argument is passed to ShowUser as given. ShowLedgerUser passes it the same
             // way.
-            BasicWindowsOperation.ShowUser(this, (int)PermissionFxId.User, false, BasicGlobals.CaptionLanguage);
-        }
-        public void ShowUsers()
-        {
             BasicWindowsOperation.ShowUser(this, (int)PermissionFxId.User, false, BasicGlobals.CaptionLanguage);
         }
         public void ShowLedgerUser()

@@ -278,12 +278,12 @@ namespace HRManagementSystem.UI.Forms
             // F12 opens the calculator for the active MDI child. ActiveMdiChild is null when no
             // child screen is open, and that null is passed on as it is.
             if (e.KeyCode == Keys.F12)
-            SQLConnectionWindowsOperation.ShowCalculator(ActiveMdiChild, 0);
+                SQLConnectionWindowsOperation.ShowCalculator(ActiveMdiChild, 0);
             // This is a separate if, not else-if, so every key event is checked for both
             // shortcuts. Close raises FormClosing, so Ctrl+Q still asks for confirmation unless
             // menu customization or preview is on.
             if (e.KeyCode == Keys.Q && e.Control)
-            Close();
+                Close();
         }
 
         /// <summary>

@@ -12,7 +12,8 @@ if [ -n "$missing" ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
 fi
 # A server killed before this run may leave a lock file that names its unreaped process: the next try starts.
-for i in $(seq 1 10); do service postgresql start >/dev/null 2>&1 && break; sleep 1; done
+for i in $(seq 1 9); do service postgresql start >/dev/null 2>&1 && break; sleep 1; done
+service postgresql start >/dev/null
 for i in $(seq 1 30); do su postgres -c "pg_isready -q" && break; sleep 1; done
 su postgres -c "psql -q -c \"DO \\\$\\\$BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'hr') THEN CREATE ROLE hr LOGIN PASSWORD 'hr'; END IF; END\\\$\\\$\""
 database="$1"
